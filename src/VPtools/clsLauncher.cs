@@ -1032,13 +1032,13 @@ namespace VPtools
             string shotname = "\\shots\\ss_" + fiTable.Name.Replace(".vpx", ".jpg");
             if (System.IO.File.Exists(VPTOOLSDIR + shotname))
             {
-                picShot2.ImageLocation = VPTOOLSDIR + shotname;
+                picShot2.ImageLocation = (VPTOOLSDIR + shotname).Replace('\\', Path.DirectorySeparatorChar);
             }
             else
             {
                 if (nItem.ImageKey == "")
                 {
-                    picShot2.Image = Image.FromFile(VPTOOLSDIR + "\\themes\\" + Properties.Settings.Default.ThemeDir + "\\img\\game.png");
+                    picShot2.Image = Image.FromFile((VPTOOLSDIR + "\\themes\\" + Properties.Settings.Default.ThemeDir + "\\img\\game.png").Replace('\\', Path.DirectorySeparatorChar));
                 }
                 else
                 {

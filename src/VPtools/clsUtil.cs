@@ -82,7 +82,7 @@ namespace VPtools
                     // back to vpt.jpg.
                     var cName = pGameName.Replace("vpx", "jpg");
                     if (cName == "") cName = "vpt.jpg";
-                    bitmap.Save(VPtoolsDir + "\\shots\\ss_" + cName, jgpEncoder, myEncoderParameters);
+                    bitmap.Save((VPtoolsDir + "\\shots\\ss_" + cName).Replace('\\', System.IO.Path.DirectorySeparatorChar), jgpEncoder, myEncoderParameters);
                 }
             }
             catch (System.Exception ex)

@@ -1,0 +1,91 @@
+using System;
+using System.ComponentModel;
+using System.Configuration;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using OpenMcdf;
+
+namespace VPtools.Tests
+{
+    /// <summary>
+    /// Starts the program as Main does, with its settings pointed at a tables folder of the test's
+    /// own and at the player stand-in, on an emptied database.
+    /// </summary>
+    class Launcher : IDisposable
+    {
+        public static readonly string OutDir = Path.GetDirectoryName(typeof(clsLauncher).Assembly.Location);
+        public readonly string TablesDir = Path.Combine(Path.GetTempPath(), "vptools-tables-" + Guid.NewGuid().ToString("N"));
+        public clsLauncher Form;
+
+        public Launcher(params string[] tables) : this(null, tables) { }
+
+        public Launcher(Action<Properties.Settings> settings, params string[] tables)
+        {
+            Directory.CreateDirectory(TablesDir);
+            foreach (string table in tables) MakeTable(table);
+
+            foreach (string table in new[] { "games", "collections", "scores", "sessions", "log" })
+                clsDB.doSQL("DELETE FROM " + table);
+            SharpDX.DirectInput.DirectInput.DeviceFolder = Path.Combine(TablesDir, "no-devices");
+
+            var s = Properties.Settings.Default;
+            foreach (SettingsProperty p in s.Properties)
+                s[p.Name] = TypeDescriptor.GetConverter(p.PropertyType).ConvertFromString((string)p.DefaultValue);
+            s.TablesDir = TablesDir;
+            s.VPpath = Path.Combine(OutDir, "vp");
+            settings?.Invoke(s);
+
+            Ui.Run(() =>
+            {
+                Form = new clsLauncher();
+                // Mono takes the startup path from the host's command line: here the test host's.
+                Form.VPTOOLSDIR = OutDir;
+                Form.Show();
+                Ui.Pump(() => Form.VPEXE != null || Form.tabControl1.SelectedTab.Name == "tabSettings");
+            });
+        }
+
+        /// <summary>A table file as the player writes it: a compound file with a TableInfo storage.</summary>
+        public string MakeTable(string name)
+        {
+            string file = Path.Combine(TablesDir, name);
+            using (var root = RootStorage.Create(file))
+            {
+                Storage info = root.CreateStorage("TableInfo");
+                foreach (string stream in new[] { "AuthorEmail", "AuthorName", "AuthorWebSite", "ReleaseDate", "TableBlurb",
+                                                  "TableDescription", "TableName", "TableVersion", "TableRules" })
+                {
+                    byte[] text = Encoding.Unicode.GetBytes(stream == "TableName" ? Path.GetFileNameWithoutExtension(name) : stream + " of " + name);
+                    using (CfbStream s = info.CreateStream(stream))
+                        s.Write(text, 0, text.Length);
+                }
+            }
+            return file;
+        }
+
+        public ListViewItem Select(string table)
+        {
+            foreach (ListViewItem item in Form.listGames.Items)
+                if (item.Tag.ToString() == table)
+                {
+                    item.Selected = true;
+                    return item;
+                }
+            throw new ArgumentException(table + " is not listed");
+        }
+
+        public void Dispose()
+        {
+            Ui.Run(() =>
+            {
+                if (Form.VPRUNNING) Form.killVP();
+                Form.Close();
+            });
+            Directory.Delete(TablesDir, true);
+            string boxes = string.Join(" | ", Ui.Unexpected);
+            Ui.Unexpected.Clear();
+            Xunit.Assert.True(boxes == "", "message boxes that no test answered: " + boxes);
+        }
+    }
+}

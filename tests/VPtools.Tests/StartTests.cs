@@ -1,0 +1,27 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VPtools.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void Start_ScansTheTablesFolderIntoTheEmptyDatabaseAndSelectsAGame()
+        {
+            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx", "Twilight Zone.vpx"))
+            {
+                Ui.Run(() =>
+                {
+                    Assert.Equal(3, clsDB.getOne("nrgames"));
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Medieval Madness.vpx", "Twilight Zone.vpx" },
+                                 l.Form.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+                    Assert.Equal(View.Details, l.Form.listGames.View);
+                    Assert.Single(l.Form.listGames.SelectedItems);
+                    Assert.Equal("3", l.Form.lblNrGames.Text);
+                    Assert.EndsWith("VPinballX.exe", l.Form.VPEXE);
+                });
+            }
+        }
+    }
+}

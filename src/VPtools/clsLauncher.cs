@@ -1207,14 +1207,12 @@ namespace VPtools
                     winfo.FileName = this.VPEXE;
                     if (!chkEdit.Checked)
                     {
-                        // The opening quote before the table path is never closed, so the table
-                        // path runs to the end of the argument string. Tag holds the table's file
-                        // name.
-                        winfo.Arguments = "-minimized -Play " + '"' + txtTablesDir.Text + "\\" + listGames.SelectedItems[0].Tag?.ToString();
+                        // Tag holds the table's file name.
+                        winfo.Arguments = "-minimized -Play " + '"' + txtTablesDir.Text + "\\" + listGames.SelectedItems[0].Tag?.ToString() + '"';
                     }
                     else
                     {
-                        winfo.Arguments = "-Edit " + '"' + txtTablesDir.Text + "\\" + listGames.SelectedItems[0].Tag?.ToString();
+                        winfo.Arguments = "-Edit " + '"' + txtTablesDir.Text + "\\" + listGames.SelectedItems[0].Tag?.ToString() + '"';
                     }
                     clsUtil.logMsg("starting VPX : " + winfo.FileName + " " + winfo.Arguments, "iLCH");
                 }

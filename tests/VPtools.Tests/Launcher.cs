@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Linq;
 using System.ComponentModel;
 using System.Configuration;
 using System.IO;
@@ -73,6 +75,33 @@ namespace VPtools.Tests
                     return item;
                 }
             throw new ArgumentException(table + " is not listed");
+        }
+
+        /// <summary>One value read from the program's database.</summary>
+        public static object Sql(string sql)
+        {
+            using (var cmd = new System.Data.SQLite.SQLiteCommand(sql, clsDB.conn))
+                return cmd.ExecuteScalar();
+        }
+
+        /// <summary>The running player stand-in and the arguments it was started with.</summary>
+        public static string[] PlayerArgs()
+        {
+            Process player = Process.GetProcessesByName("VPinballX").FirstOrDefault();
+            if (player == null) return null;
+            return File.ReadAllText("/proc/" + player.Id + "/cmdline").TrimEnd('\0').Split('\0').Skip(1).ToArray();
+        }
+
+        /// <summary>Selects the table and lets the player run it until the player exits by itself.</summary>
+        public void PlayAndQuit(Action launch)
+        {
+            launch();
+            Xunit.Assert.True(Ui.Pump(() => PlayerArgs() != null), "the player did not start");
+            foreach (Process player in Process.GetProcessesByName("VPinballX")) player.Kill();
+            Ui.Pump(() => !Form.VPRUNNING);
+            // the launcher looks at the player on every 10th tick of tmrCheck
+            Form.RUNCOUNTER = 9;
+            Xunit.Assert.True(Ui.Pump(() => !Form.chkLaunched.Checked), "the game was not ended");
         }
 
         public void Dispose()

@@ -740,9 +740,7 @@ namespace VPtools
         {
             if (filename.Length < 10) return "game.png";
             int idx = imageList1.Images.Keys.IndexOf(filename.Substring(0, 10));
-            // idx > 0 skips the image at index 0, so it can never be matched and falls back to
-            // game.png.
-            if (idx > 0) return imageList1.Images.Keys[idx];
+            if (idx >= 0) return imageList1.Images.Keys[idx];
             return "game.png";
         }
 

@@ -64,9 +64,8 @@ namespace VPtools
                 {
                     using (Graphics g = Graphics.FromImage(bitmap))
                     {
-                        // Copies a full-screen-sized block; pixels beyond the bitmap width are
-                        // clipped.
-                        g.CopyFromScreen(new Point((int)partW, 0), Point.Empty, bounds.Size);
+                        // Copies a block of the bitmap's size, which stays on the screen.
+                        g.CopyFromScreen(new Point((int)partW, 0), Point.Empty, bitmap.Size);
                     }
 
                     System.Drawing.Imaging.ImageCodecInfo jgpEncoder = GetEncoder(ImageFormat.Jpeg);

@@ -742,6 +742,7 @@ namespace VPtools
             this.picShot2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
             this.picShot2.TabIndex = 1;
             this.picShot2.TabStop = false;
+            this.picShot2.WaitOnLoad = true;
             // 
             // tabGameScores
             // 

@@ -131,8 +131,7 @@ namespace VPtools.Tests
                     Ui.Click(l.Form.butLaunch);
                     Assert.True(Ui.Pump(() => Launcher.PlayerArgs() != null));
 
-                    var hotkey = Message.Create(l.Form.Handle, 0x0312, IntPtr.Zero, (IntPtr)((0x58 << 16) | 1));
-                    typeof(clsLauncher).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l.Form, new object[] { hotkey });
+                    l.HotKey(0, Keys.X);
 
                     Assert.True(Ui.Pump(() => Launcher.PlayerArgs() == null), "the player was not killed");
                     Assert.False(l.Form.chkLaunched.Checked);

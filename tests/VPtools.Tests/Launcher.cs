@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.ComponentModel;
 using System.Configuration;
 using System.IO;
@@ -29,6 +30,7 @@ namespace VPtools.Tests
 
             foreach (string table in new[] { "games", "collections", "scores", "sessions", "log" })
                 clsDB.doSQL("DELETE FROM " + table);
+            Ui.Answered();
             SharpDX.DirectInput.DirectInput.DeviceFolder = Path.Combine(TablesDir, "no-devices");
 
             var s = Properties.Settings.Default;
@@ -38,6 +40,18 @@ namespace VPtools.Tests
             s.VPpath = Path.Combine(OutDir, "vp");
             settings?.Invoke(s);
 
+            Start();
+        }
+
+        /// <summary>Closes the program and starts it again on the same database and settings.</summary>
+        public void Restart()
+        {
+            Ui.Run(() => Form.Close());
+            Start();
+        }
+
+        void Start()
+        {
             Ui.Run(() =>
             {
                 Form = new clsLauncher();
@@ -77,6 +91,13 @@ namespace VPtools.Tests
             throw new ArgumentException(table + " is not listed");
         }
 
+        /// <summary>A hotkey as Windows posts it: WM_HOTKEY with the id, the key and Alt.</summary>
+        public void HotKey(int id, Keys key)
+        {
+            var hotkey = Message.Create(Form.Handle, 0x0312, (IntPtr)id, (IntPtr)(((int)key << 16) | 1));
+            typeof(clsLauncher).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { hotkey });
+        }
+
         /// <summary>One value read from the program's database.</summary>
         public static object Sql(string sql)
         {
@@ -109,7 +130,7 @@ namespace VPtools.Tests
             Ui.Run(() =>
             {
                 if (Form.VPRUNNING) Form.killVP();
-                Form.Close();
+                if (!Form.IsDisposed) Form.Close();
             });
             Directory.Delete(TablesDir, true);
             string boxes = string.Join(" | ", Ui.Unexpected);

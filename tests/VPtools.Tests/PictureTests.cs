@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,12 +9,6 @@ namespace VPtools.Tests
 {
     public class PictureTests
     {
-        static void HotKey(clsLauncher form, int id, int key)
-        {
-            var hotkey = Message.Create(form.Handle, 0x0312, (IntPtr)id, (IntPtr)((key << 16) | 1));
-            typeof(clsLauncher).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { hotkey });
-        }
-
         [Fact]
         public void Select_WithoutScreenshot_ShowsTheThemesGamePicture()
         {
@@ -46,13 +39,13 @@ namespace VPtools.Tests
                         Ui.Click(l.Form.butLaunch);
                         Assert.True(Ui.Pump(() => Launcher.PlayerArgs() != null));
 
-                        HotKey(l.Form, 1, 0x53);
+                        l.HotKey(1, Keys.S);
                         Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(shot).Take(2).ToArray());
                         using (var image = Image.FromFile(shot))
                             Assert.Equal(screen.Size, image.Size);
 
                         l.Form.chkSSpartial.Checked = true;
-                        HotKey(l.Form, 1, 0x53);
+                        l.HotKey(1, Keys.S);
                         using (var image = Image.FromFile(shot))
                             Assert.Equal(new Size(screen.Width / 5 * 3, screen.Height), image.Size);
 

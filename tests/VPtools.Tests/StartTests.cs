@@ -23,5 +23,18 @@ namespace VPtools.Tests
                 });
             }
         }
+
+        [Fact]
+        public void HelpTab_HoldsTheHelpText()
+        {
+            using (var l = new Launcher("Attack from Mars.vpx"))
+            {
+                Ui.Run(() =>
+                {
+                    l.Form.tabControl1.SelectTab("tabHelp");
+                    Assert.Contains("\r\n\r\nDemo mode :\r\nClick the demo button to toggle demo mode on/off", l.Form.txtHelp.Text);
+                });
+            }
+        }
     }
 }

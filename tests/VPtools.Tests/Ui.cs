@@ -89,21 +89,27 @@ namespace VPtools.Tests
                 .Invoke(control, new object[] { EventArgs.Empty });
         }
 
-        static readonly List<string> answers = new List<string>();
+        static readonly Queue<Action<Form>> handlers = new Queue<Action<Form>>();
         static readonly List<string> texts = new List<string>();
         static Form lastBox;
         static Stopwatch boxOpen = new Stopwatch();
 
-        /// <summary>Message boxes that no test answered: closed after a while so that no test hangs.</summary>
+        /// <summary>Message boxes and dialogs that no test answered: closed after a while so that no test hangs.</summary>
         public static readonly List<string> Unexpected = new List<string>();
 
-        /// <summary>Answers the next message box with the button of that text.</summary>
-        public static void Answer(string button)
+        /// <summary>Handles the next modal dialog, from a timer of the loop that the dialog runs.</summary>
+        public static void OnDialog(Action<Form> handler)
         {
-            answers.Add(button);
+            handlers.Enqueue(handler);
         }
 
-        /// <summary>The texts of the boxes answered since the last call.</summary>
+        /// <summary>Answers the next message box or dialog with the button of that text.</summary>
+        public static void Answer(string button)
+        {
+            OnDialog(box => Click(Buttons(box).First(b => b.Text == button)));
+        }
+
+        /// <summary>The texts of the dialogs handled since the last call.</summary>
         public static List<string> Answered()
         {
             var answered = new List<string>(texts);
@@ -111,25 +117,31 @@ namespace VPtools.Tests
             return answered;
         }
 
-        /// <summary>Runs inside the modal loop that a message box runs.</summary>
+        static IEnumerable<Button> Buttons(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                if (child is Button) yield return (Button)child;
+                foreach (Button button in Buttons(child)) yield return button;
+            }
+        }
+
         static void WatchBoxes()
         {
-            var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+            var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
             if (box == null) return;
             if (box != lastBox) { lastBox = box; boxOpen.Restart(); }
-            string text = (string)Field(box, "msgbox_text");
-            var buttons = ((Button[])Field(box, "buttons")).Where(b => b != null).ToArray();
-            if (answers.Count > 0)
+            var field = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            string text = field != null ? (string)field.GetValue(box) : box.Text;
+            if (handlers.Count > 0)
             {
                 texts.Add(text);
-                string button = answers[0];
-                answers.RemoveAt(0);
-                Click(buttons.First(b => b.Text == button));
+                handlers.Dequeue()(box);
             }
             else if (boxOpen.ElapsedMilliseconds > 3000)
             {
                 Unexpected.Add(text);
-                Click(buttons[0]);
+                box.Close();
             }
         }
 

@@ -1,0 +1,122 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VPtools.Tests
+{
+    public class CollectionTests
+    {
+        static string[] Texts(ListBox list)
+        {
+            return list.Items.Cast<object>().Select(i => i is ListViewItem ? ((ListViewItem)i).Text : i.ToString()).ToArray();
+        }
+
+        static void Pick(ListBox list, params int[] indexes)
+        {
+            list.ClearSelected();
+            foreach (int i in indexes) list.SetSelected(i, true);
+        }
+
+        [Fact]
+        public void Collection_CreatedListedFilteredTrimmedAndDeleted()
+        {
+            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx", "Twilight Zone.vpx"))
+            {
+                Ui.Run(() =>
+                {
+                    var f = l.Form;
+                    f.tabControl1.SelectTab("tabColl");
+                    Pick(f.listTables, 0, 2);
+                    Ui.Click(f.butAdd2Sel);
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Texts(f.listCollSel));
+
+                    f.txtCollName.Text = "Best";
+                    Ui.Click(f.butNewColl);
+                    Assert.Equal(new[] { "All tables", "Best (2)" }, Texts(f.listColl));
+                    Assert.Equal(new[] { "All tables", "Best (2)" }, f.cboColl.Items.Cast<string>().ToArray());
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Texts(f.listTables));
+                    Assert.Empty(f.listCollSel.Items);
+
+                    // the launcher's list, filtered by the collection, in details and icon view
+                    f.tabControl1.SelectTab("tabLaunch");
+                    f.cboColl.SelectedIndex = 1;
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, f.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+                    Ui.Click(f.chkIcons);
+                    Assert.Equal(View.LargeIcon, f.listGames.View);
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, f.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+                    Ui.Click(f.chkIcons);
+
+                    // a collection's tables, one removed
+                    f.tabControl1.SelectTab("tabColl");
+                    f.listColl.SelectedIndex = 0;
+                    Assert.Equal(3, f.listTables.Items.Count);
+                    Assert.False(f.butCollDelItem.Enabled);
+                    f.listColl.SelectedIndex = 1;
+                    Assert.Equal("Best", f.txtCollName.Text.Trim());
+                    Pick(f.listTables, 1);
+                    Ui.Click(f.butCollDelItem);
+                    Assert.Equal(new[] { "Attack from Mars.vpx" }, Texts(f.listTables));
+                    Assert.Equal(new[] { "All tables", "Best (1)" }, Texts(f.listColl));
+
+                    // the start collection setting
+                    Properties.Settings.Default.CollStart = "Best (1)";
+                    Ui.Click(f.butReload);
+                    Assert.Equal("Best (1)", f.cboColl.Text);
+                    Assert.Equal(new[] { "Attack from Mars.vpx" }, f.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+
+                    // the whole collection deleted, after the question
+                    f.tabControl1.SelectTab("tabColl");
+                    f.listColl.SelectedIndex = 1;
+                    Ui.Answer("OK");
+                    Ui.Click(f.butCollDel);
+                    Assert.Equal(new[] { "Are you sure you want to delete this collection ?" }, Ui.Answered().ToArray());
+                    Assert.Equal(new[] { "All tables" }, Texts(f.listColl));
+                    Assert.Equal(0L, Launcher.Sql("SELECT count(*) FROM collections"));
+                });
+            }
+        }
+
+        [Fact]
+        public void CollectionChecks_RefuseDuplicatesAndBadNamesAndClearTheSelection()
+        {
+            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx"))
+            {
+                Ui.Run(() =>
+                {
+                    var f = l.Form;
+                    f.tabControl1.SelectTab("tabColl");
+                    Pick(f.listTables, 0);
+                    Ui.Click(f.butAdd2Sel);
+                    Pick(f.listTables, 0, 1);
+                    Ui.Answer("OK");
+                    Ui.Click(f.butAdd2Sel);
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Medieval Madness.vpx" }, Texts(f.listCollSel));
+
+                    Ui.Answer("OK");
+                    Ui.Click(f.butNewColl);
+                    f.txtCollName.Text = "Old (1980s)";
+                    Ui.Answer("OK");
+                    Ui.Click(f.butNewColl);
+                    Assert.Equal(0L, Launcher.Sql("SELECT count(*) FROM collections"));
+
+                    f.txtCollName.Text = "Old";
+                    Ui.Click(f.butNewColl);
+                    Pick(f.listTables, 0);
+                    Ui.Click(f.butAdd2Sel);
+                    Ui.Answer("OK");
+                    Ui.Click(f.butNewColl);
+                    Assert.Equal(new[] { "You can add a table only once", "Select items and/or enter Collection Name",
+                                         "'(' not allowed in Collection Name", "Some tables were already in the collection" },
+                                 Ui.Answered().ToArray());
+                    Assert.Equal(2L, Launcher.Sql("SELECT count(*) FROM collections"));
+
+                    Pick(f.listTables, 0);
+                    Ui.Click(f.butAdd2Sel);
+                    Ui.Click(f.butClearColl);
+                    Assert.Empty(f.listCollSel.Items);
+                    Assert.Equal("", f.txtCollName.Text);
+                });
+            }
+        }
+    }
+}

@@ -145,9 +145,19 @@ namespace VPtools.Tests
             }
         }
 
+        /// <summary>A private control of the form, by its field's name.</summary>
+        public static T Form<T>(Form form, string name)
+        {
+            return (T)Field(form, name);
+        }
+
         public static object Field(object obj, string name)
         {
-            return obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
+            for (Type type = obj.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (field != null) return field.GetValue(obj);
+            }
         }
     }
 }

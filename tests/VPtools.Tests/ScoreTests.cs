@@ -13,7 +13,11 @@ namespace VPtools.Tests
             {
                 Ui.Run(() =>
                 {
+                    Ui.Click(l.Form.butScores);
+                    var other = Application.OpenForms.OfType<frmScores>().Single();
                     l.Select("Medieval Madness.vpx");
+                    Assert.True(other.IsDisposed);
+
                     l.Form.txtPL1.Text = "Ann";
                     l.Form.txtPL2.Text = "Bob";
                     Ui.Click(l.Form.butScores);
@@ -24,6 +28,7 @@ namespace VPtools.Tests
                     Ui.Click(scores.butSave);
                     Assert.True(scores.IsDisposed);
                     Assert.Equal(2L, Launcher.Sql("SELECT count(*) FROM scores"));
+                    l.Select("Attack from Mars.vpx");
 
                     l.Form.tabControl1.SelectTab("tabScores");
                     Assert.Equal(2, l.Form.dgScores.Rows.Count);

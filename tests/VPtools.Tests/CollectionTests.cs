@@ -6,11 +6,6 @@ namespace VPtools.Tests
 {
     public class CollectionTests
     {
-        static string[] Texts(ListBox list)
-        {
-            return list.Items.Cast<object>().Select(i => i is ListViewItem ? ((ListViewItem)i).Text : i.ToString()).ToArray();
-        }
-
         static void Pick(ListBox list, params int[] indexes)
         {
             list.ClearSelected();
@@ -28,13 +23,13 @@ namespace VPtools.Tests
                     f.tabControl1.SelectTab("tabColl");
                     Pick(f.listTables, 0, 2);
                     Ui.Click(f.butAdd2Sel);
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Texts(f.listCollSel));
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Ui.Texts(f.listCollSel));
 
                     f.txtCollName.Text = "Best";
                     Ui.Click(f.butNewColl);
-                    Assert.Equal(new[] { "All tables", "Best (2)" }, Texts(f.listColl));
+                    Assert.Equal(new[] { "All tables", "Best (2)" }, Ui.Texts(f.listColl));
                     Assert.Equal(new[] { "All tables", "Best (2)" }, f.cboColl.Items.Cast<string>().ToArray());
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Texts(f.listTables));
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Ui.Texts(f.listTables));
                     Assert.Empty(f.listCollSel.Items);
 
                     // the launcher's list, filtered by the collection, in details and icon view
@@ -55,8 +50,8 @@ namespace VPtools.Tests
                     Assert.Equal("Best", f.txtCollName.Text.Trim());
                     Pick(f.listTables, 1);
                     Ui.Click(f.butCollDelItem);
-                    Assert.Equal(new[] { "Attack from Mars.vpx" }, Texts(f.listTables));
-                    Assert.Equal(new[] { "All tables", "Best (1)" }, Texts(f.listColl));
+                    Assert.Equal(new[] { "Attack from Mars.vpx" }, Ui.Texts(f.listTables));
+                    Assert.Equal(new[] { "All tables", "Best (1)" }, Ui.Texts(f.listColl));
 
                     // the start collection setting
                     Properties.Settings.Default.CollStart = "Best (1)";
@@ -70,7 +65,7 @@ namespace VPtools.Tests
                     Ui.Answer("OK");
                     Ui.Click(f.butCollDel);
                     Assert.Equal(new[] { "Are you sure you want to delete this collection ?" }, Ui.Answered().ToArray());
-                    Assert.Equal(new[] { "All tables" }, Texts(f.listColl));
+                    Assert.Equal(new[] { "All tables" }, Ui.Texts(f.listColl));
                     Assert.Equal(0L, Launcher.Sql("SELECT count(*) FROM collections"));
                 });
             }
@@ -90,7 +85,7 @@ namespace VPtools.Tests
                     Pick(f.listTables, 0, 1);
                     Ui.Answer("OK");
                     Ui.Click(f.butAdd2Sel);
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Medieval Madness.vpx" }, Texts(f.listCollSel));
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Medieval Madness.vpx" }, Ui.Texts(f.listCollSel));
 
                     Ui.Answer("OK");
                     Ui.Click(f.butNewColl);

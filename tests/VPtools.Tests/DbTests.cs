@@ -23,11 +23,6 @@ namespace VPtools.Tests
             return (int)(long)Launcher.Sql("SELECT gmID FROM games WHERE gmFile = '" + file + "'");
         }
 
-        static string[] Texts(ListBox list)
-        {
-            return list.Items.Cast<object>().Select(i => i is ListViewItem ? ((ListViewItem)i).Text : i.ToString()).ToArray();
-        }
-
         [Fact]
         public void AddGame_RefusesAFileAlreadyThere()
         {
@@ -87,12 +82,12 @@ namespace VPtools.Tests
                 var list = new ListBox();
 
                 clsDB.games2List(list, "All tables");
-                Assert.Equal(new[] { "Attack from Mars.vpx", "Medieval Madness.vpx", "Twilight Zone.vpx" }, Texts(list));
+                Assert.Equal(new[] { "Attack from Mars.vpx", "Medieval Madness.vpx", "Twilight Zone.vpx" }, Ui.Texts(list));
                 Assert.Equal(Id("Attack from Mars.vpx"), (int)(long)((ListViewItem)list.Items[0]).Tag);
                 clsDB.games2List(list, "TableScores");
-                Assert.Equal(new[] { "Twilight Zone.vpx : 2" }, Texts(list));
+                Assert.Equal(new[] { "Twilight Zone.vpx : 2" }, Ui.Texts(list));
                 clsDB.games2List(list, "Best");
-                Assert.Equal(new[] { "Medieval Madness.vpx" }, Texts(list));
+                Assert.Equal(new[] { "Medieval Madness.vpx" }, Ui.Texts(list));
             });
         }
 
@@ -108,8 +103,8 @@ namespace VPtools.Tests
                 var list = new ListBox();
                 var combo = new ComboBox();
                 clsDB.coll2List(list, combo);
-                Assert.Equal(new[] { "All tables", "Best (2)", "Old (1)" }, Texts(list));
-                Assert.Equal(Texts(list), combo.Items.Cast<string>().ToArray());
+                Assert.Equal(new[] { "All tables", "Best (2)", "Old (1)" }, Ui.Texts(list));
+                Assert.Equal(Ui.Texts(list), combo.Items.Cast<string>().ToArray());
             });
         }
 

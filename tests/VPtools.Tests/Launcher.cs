@@ -131,6 +131,7 @@ namespace VPtools.Tests
             {
                 if (Form.VPRUNNING) Form.killVP();
                 if (!Form.IsDisposed) Form.Close();
+                foreach (var scores in Application.OpenForms.OfType<frmScores>().ToList()) scores.Close();
             });
             Directory.Delete(TablesDir, true);
             string boxes = string.Join(" | ", Ui.Unexpected);

@@ -13,6 +13,7 @@ namespace VPtools.Tests
             {
                 Ui.Run(() =>
                 {
+                    l.Select("Attack from Mars.vpx");
                     Ui.Click(l.Form.butScores);
                     var other = Application.OpenForms.OfType<frmScores>().Single();
                     l.Select("Medieval Madness.vpx");

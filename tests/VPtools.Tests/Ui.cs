@@ -145,6 +145,12 @@ namespace VPtools.Tests
             }
         }
 
+        /// <summary>What a list box shows.</summary>
+        public static string[] Texts(ListBox list)
+        {
+            return list.Items.Cast<object>().Select(i => i is ListViewItem ? ((ListViewItem)i).Text : i.ToString()).ToArray();
+        }
+
         /// <summary>A private control of the form, by its field's name.</summary>
         public static T Form<T>(Form form, string name)
         {

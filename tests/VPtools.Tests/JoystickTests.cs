@@ -52,7 +52,9 @@ namespace VPtools.Tests
         {
             using (var js0 = new FileStream(Path.Combine(devices, "js0"), FileMode.Append))
                 foreach (byte[] e in events) js0.Write(e, 0, e.Length);
-            Thread.Sleep(150);
+            // the stand-in's reader thread takes them in as they come
+            var read = (System.Collections.ICollection)Ui.Field(Ui.Field(l.Form, "joystick"), "updates");
+            Assert.True(SpinWait.SpinUntil(() => read.Count >= events.Length, 5000), "the events were not read");
             Tick();
         }
 

@@ -35,10 +35,10 @@ namespace VPtools.Tests
                     // the launcher's list, filtered by the collection, in details and icon view
                     f.tabControl1.SelectTab("tabLaunch");
                     f.cboColl.SelectedIndex = 1;
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, f.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, l.Listed());
                     Ui.Click(f.chkIcons);
                     Assert.Equal(View.LargeIcon, f.listGames.View);
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, f.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, l.Listed());
                     Ui.Click(f.chkIcons);
 
                     // a collection's tables, one removed
@@ -57,7 +57,7 @@ namespace VPtools.Tests
                     Properties.Settings.Default.CollStart = "Best (1)";
                     Ui.Click(f.butReload);
                     Assert.Equal("Best (1)", f.cboColl.Text);
-                    Assert.Equal(new[] { "Attack from Mars.vpx" }, f.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+                    Assert.Equal(new[] { "Attack from Mars.vpx" }, l.Listed());
 
                     // the whole collection deleted, after the question
                     f.tabControl1.SelectTab("tabColl");

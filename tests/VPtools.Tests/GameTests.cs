@@ -75,10 +75,10 @@ namespace VPtools.Tests
 
                     var edited = new DataGridViewCellEventArgs(1, 0);
                     f.dgLog.Rows[0].Cells[1].Value = "A";
-                    typeof(DataGridView).GetMethod("OnCellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f.dgLog, new object[] { edited });
+                    Ui.Raise(f.dgLog, "OnCellEndEdit", edited);
                     Assert.Equal("Attack fro", Launcher.Sql("SELECT gmName FROM games WHERE gmFile = 'Attack from Mars.vpx'"));
                     f.dgLog.Rows[0].Cells[1].Value = "Mars";
-                    typeof(DataGridView).GetMethod("OnCellEndEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f.dgLog, new object[] { edited });
+                    Ui.Raise(f.dgLog, "OnCellEndEdit", edited);
                     Assert.Equal("Update OK", f.lblDataMsg.Text);
                     Assert.Equal("Mars", Launcher.Sql("SELECT gmName FROM games WHERE gmFile = 'Attack from Mars.vpx'"));
 
@@ -114,16 +114,15 @@ namespace VPtools.Tests
                 Ui.Run(() =>
                 {
                     Ui.Click(l.Form.butReload);
-                    var click = typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                     System.Func<string> order = () => string.Join("", l.Form.listGames.Items.Cast<ListViewItem>().Select(i => i.Text.Substring(0, 1)));
 
-                    click.Invoke(l.Form.listGames, new object[] { new ColumnClickEventArgs(1) });
+                    Ui.Raise(l.Form.listGames, "OnColumnClick", new ColumnClickEventArgs(1));
                     Assert.Equal("bac", order());
-                    click.Invoke(l.Form.listGames, new object[] { new ColumnClickEventArgs(1) });
+                    Ui.Raise(l.Form.listGames, "OnColumnClick", new ColumnClickEventArgs(1));
                     Assert.Equal("cab", order());
-                    click.Invoke(l.Form.listGames, new object[] { new ColumnClickEventArgs(4) });
+                    Ui.Raise(l.Form.listGames, "OnColumnClick", new ColumnClickEventArgs(4));
                     Assert.Equal("bca", order());
-                    click.Invoke(l.Form.listGames, new object[] { new ColumnClickEventArgs(0) });
+                    Ui.Raise(l.Form.listGames, "OnColumnClick", new ColumnClickEventArgs(0));
                     Assert.Equal("abc", order());
                 });
             }

@@ -51,8 +51,7 @@ namespace VPtools.Tests
                 Ui.Run(() =>
                 {
                     l.Select("Attack from Mars.vpx");
-                    l.PlayAndQuit(() => typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(l.Form.listGames, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) }));
+                    l.PlayAndQuit(() => Ui.Raise(l.Form.listGames, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0)));
                     Assert.Equal(1L, Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Attack from Mars.vpx'"));
 
                     l.PlayAndQuit(() => Ui.Click(l.Form.butRand));
@@ -105,9 +104,7 @@ namespace VPtools.Tests
                         l.Form.chkExternal.Checked = true;
                         l.Form.txtExternal.Text = script;
                         Ui.Click(l.Form.butLaunch);
-                        Assert.True(Ui.Pump(() => !l.Form.VPRUNNING));
-                        l.Form.RUNCOUNTER = 9;
-                        Assert.True(Ui.Pump(() => !l.Form.chkLaunched.Checked));
+                        l.WaitForGameEnd();
                         // Mono's command-line splitter takes the unquoted backslash for an escape
                         Assert.Equal(l.TablesDir + "Tron.vpx\n", File.ReadAllText(output));
                         Assert.Equal(1L, Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Tron.vpx'"));

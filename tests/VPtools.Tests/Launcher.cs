@@ -119,10 +119,22 @@ namespace VPtools.Tests
             launch();
             Xunit.Assert.True(Ui.Pump(() => PlayerArgs() != null), "the player did not start");
             foreach (Process player in Process.GetProcessesByName("VPinballX")) player.Kill();
-            Ui.Pump(() => !Form.VPRUNNING);
+            WaitForGameEnd();
+        }
+
+        /// <summary>Waits until the launcher has seen the player exit and ended the game.</summary>
+        public void WaitForGameEnd()
+        {
+            Xunit.Assert.True(Ui.Pump(() => !Form.VPRUNNING), "the player did not exit");
             // the launcher looks at the player on every 10th tick of tmrCheck
             Form.RUNCOUNTER = 9;
             Xunit.Assert.True(Ui.Pump(() => !Form.chkLaunched.Checked), "the game was not ended");
+        }
+
+        /// <summary>The table files listed on the Launch tab, in their order.</summary>
+        public string[] Listed()
+        {
+            return Form.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray();
         }
 
         public void Dispose()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -60,13 +59,12 @@ namespace VPtools.Tests
         void DoubleClick(TreeNode node)
         {
             l.Form.tvRoms.SelectedNode = node;
-            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(l.Form.tvRoms, new object[] { EventArgs.Empty });
+            Ui.Raise(l.Form.tvRoms, "OnDoubleClick", EventArgs.Empty);
         }
 
         static void Mouse(Button button, string what)
         {
-            typeof(Control).GetMethod("OnMouse" + what, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            Ui.Raise(button, "OnMouse" + what, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
 
         public void Dispose()

@@ -15,7 +15,7 @@ namespace VPtools.Tests
                 {
                     Assert.Equal(3, clsDB.getOne("nrgames"));
                     Assert.Equal(new[] { "Attack from Mars.vpx", "Medieval Madness.vpx", "Twilight Zone.vpx" },
-                                 l.Form.listGames.Items.Cast<ListViewItem>().Select(i => i.Tag.ToString()).ToArray());
+                                 l.Listed());
                     Assert.Equal(View.Details, l.Form.listGames.View);
                     Assert.Single(l.Form.listGames.SelectedItems);
                     Assert.Equal("3", l.Form.lblNrGames.Text);

@@ -85,8 +85,13 @@ namespace VPtools.Tests
         /// <summary>Raises a control's Click the way a user's click does.</summary>
         public static void Click(Control control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(control, new object[] { EventArgs.Empty });
+            Raise(control, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Raises a control's event through its protected On... method, as the control does for a user.</summary>
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
         static readonly Queue<Action<Form>> handlers = new Queue<Action<Form>>();

@@ -271,7 +271,7 @@ namespace VPtools
                         {
                             UseShellExecute = false,
                             FileName = run + "\\VPXspy.exe",
-                            Arguments = id
+                            Arguments = '"' + id + '"'
                         };
 
                     clsUtil.logMsg("starting SPY : " + StartInfo.FileName + " " + StartInfo.Arguments, "iLCH");

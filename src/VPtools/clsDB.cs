@@ -256,9 +256,7 @@ namespace VPtools
             {
                 SQLiteCommand sqlite_cmd;
                 sqlite_cmd = conn.CreateCommand();
-                // This looks the game up by display name (gmName), while endGame and saveScores
-                // look it up by file name (gmFile).
-                sqlite_cmd.CommandText = "Select gmID from games WHERE gmName = @name";
+                sqlite_cmd.CommandText = "Select gmID from games WHERE gmFile = @name";
                 sqlite_cmd.Parameters.AddWithValue("@name", p_Name);
                 object tmp = sqlite_cmd.ExecuteScalar();
                 if (tmp == null)
@@ -290,7 +288,6 @@ namespace VPtools
             {
                 SQLiteCommand sqlite_cmd;
                 sqlite_cmd = conn.CreateCommand();
-                // This looks the game up by file name, unlike logGame, which matches on gmName.
                 sqlite_cmd.CommandText = "Select gmID from games WHERE gmFile = @name";
                 sqlite_cmd.Parameters.AddWithValue("@name", p_Name);
                 object tmp = sqlite_cmd.ExecuteScalar();

@@ -533,7 +533,7 @@ namespace VPtools
                 // Combo entries appear as "alias (n)"; the text before "(" is the alias. Index 0
                 // is the unfiltered entry.
                 lCollAlias = cboColl.Text.Split('(')[0].Trim();
-                tFilenames = clsDB.getRows("collAlias", lCollAlias);
+                tFilenames = clsDB.getRows("coll", lCollAlias);
             }
 
             try
@@ -552,10 +552,11 @@ namespace VPtools
                     // used as the item key.
                     foreach (DataGridViewRow dr in dgLog.Rows)
                     {
-                        // In icon view, the filter test checks lCollAlias. tFilenames can still be
-                        // null if getRows returned null for the alias, and the call below would
-                        // then throw. The details view checks tFilenames directly.
-                        if (lCollAlias == null || tFilenames.IndexOf(dr.Cells[1].Value.ToString()) != -1)
+                        // The filter looks the file name (cell 2) up in the collection's files. In
+                        // icon view it checks lCollAlias first; tFilenames can still be null if
+                        // getRows returned null, and the call below would then throw. The details
+                        // view checks tFilenames directly.
+                        if (lCollAlias == null || tFilenames.IndexOf(dr.Cells[2].Value.ToString()) != -1)
                         {
                             if (pbLoading.Value == pbLoading.Maximum)
                                 pbLoading.Value = 0;
@@ -585,7 +586,7 @@ namespace VPtools
                     listGames.View = View.Details;   //show info .. keep
                     foreach (DataGridViewRow dr in dgLog.Rows)
                     {
-                        if (tFilenames == null || tFilenames.IndexOf(dr.Cells[1].Value.ToString()) != -1)
+                        if (tFilenames == null || tFilenames.IndexOf(dr.Cells[2].Value.ToString()) != -1)
                         {
                             try
                             {
@@ -1218,7 +1219,7 @@ namespace VPtools
                 {
                     //external changed
                     winfo.FileName = txtExternal.Text.ToLower();
-                    winfo.Arguments = txtTablesDir.Text + "\\" + listGames.SelectedItems[0].Tag?.ToString();
+                    winfo.Arguments = '"' + txtTablesDir.Text + "\\" + listGames.SelectedItems[0].Tag?.ToString() + '"';
                     clsUtil.logMsg("starting EXT : " + winfo.FileName + " " + winfo.Arguments, "iLCH");
                 }
                 VPprocess.StartInfo = winfo;
@@ -1239,7 +1240,7 @@ namespace VPtools
                 RUNNING_GAME = listGames.SelectedItems[0].Tag.ToString();
                 // The value returned by logGame is the session start key. endGame later hands it
                 // back to clsDB.endGame to close the same session.
-                SESS_START = clsDB.logGame(listGames.SelectedItems[0].Text); //item text is name ?
+                SESS_START = clsDB.logGame(listGames.SelectedItems[0].Tag.ToString());
             }
             catch (Exception ex)
             {

@@ -15,7 +15,7 @@ namespace VPtools.Tests
         [Fact]
         public void Collection_CreatedListedFilteredTrimmedAndDeleted()
         {
-            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx", "Twilight Zone.vpx"))
+            using (var l = new Launcher("Attack from Mars.vpx", "Attack from Mars 2.vpx", "Twilight Zone.vpx"))
             {
                 Ui.Run(() =>
                 {
@@ -23,22 +23,23 @@ namespace VPtools.Tests
                     f.tabControl1.SelectTab("tabColl");
                     Pick(f.listTables, 0, 2);
                     Ui.Click(f.butAdd2Sel);
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Ui.Texts(f.listCollSel));
+                    Assert.Equal(new[] { "Attack from Mars 2.vpx", "Twilight Zone.vpx" }, Ui.Texts(f.listCollSel));
 
                     f.txtCollName.Text = "Best";
                     Ui.Click(f.butNewColl);
                     Assert.Equal(new[] { "All tables", "Best (2)" }, Ui.Texts(f.listColl));
                     Assert.Equal(new[] { "All tables", "Best (2)" }, f.cboColl.Items.Cast<string>().ToArray());
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, Ui.Texts(f.listTables));
+                    Assert.Equal(new[] { "Attack from Mars 2.vpx", "Twilight Zone.vpx" }, Ui.Texts(f.listTables));
                     Assert.Empty(f.listCollSel.Items);
 
-                    // the launcher's list, filtered by the collection, in details and icon view
+                    // the launcher's list, filtered by the collection, in details and icon view, without
+                    // "Attack from Mars.vpx", which the scan names "Attack fro" as well
                     f.tabControl1.SelectTab("tabLaunch");
                     f.cboColl.SelectedIndex = 1;
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, l.Listed());
+                    Assert.Equal(new[] { "Attack from Mars 2.vpx", "Twilight Zone.vpx" }, l.Listed());
                     Ui.Click(f.chkIcons);
                     Assert.Equal(View.LargeIcon, f.listGames.View);
-                    Assert.Equal(new[] { "Attack from Mars.vpx", "Twilight Zone.vpx" }, l.Listed());
+                    Assert.Equal(new[] { "Attack from Mars 2.vpx", "Twilight Zone.vpx" }, l.Listed());
                     Ui.Click(f.chkIcons);
 
                     // a collection's tables, one removed
@@ -50,14 +51,14 @@ namespace VPtools.Tests
                     Assert.Equal("Best", f.txtCollName.Text.Trim());
                     Pick(f.listTables, 1);
                     Ui.Click(f.butCollDelItem);
-                    Assert.Equal(new[] { "Attack from Mars.vpx" }, Ui.Texts(f.listTables));
+                    Assert.Equal(new[] { "Attack from Mars 2.vpx" }, Ui.Texts(f.listTables));
                     Assert.Equal(new[] { "All tables", "Best (1)" }, Ui.Texts(f.listColl));
 
                     // the start collection setting
                     Properties.Settings.Default.CollStart = "Best (1)";
                     Ui.Click(f.butReload);
                     Assert.Equal("Best (1)", f.cboColl.Text);
-                    Assert.Equal(new[] { "Attack from Mars.vpx" }, l.Listed());
+                    Assert.Equal(new[] { "Attack from Mars 2.vpx" }, l.Listed());
 
                     // the whole collection deleted, after the question
                     f.tabControl1.SelectTab("tabColl");

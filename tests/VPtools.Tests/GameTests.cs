@@ -36,7 +36,7 @@ namespace VPtools.Tests
             {
                 Ui.Run(() =>
                 {
-                    string start = clsDB.logGame("Medieval M");
+                    string start = clsDB.logGame("Medieval Madness.vpx");
                     clsDB.endGame("Medieval Madness.vpx", start, "Ann");
                     clsDB.saveScores("Medieval Madness.vpx", "Ann", 1234567, "Bob", 2345678);
                     l.Select("Attack from Mars.vpx");

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -46,7 +47,8 @@ namespace VPtools.Tests
         [Fact]
         public void Launch_DoubleClickRandomAndCollectionsTab_StartThePlayerOnTheirTable()
         {
-            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx"))
+            // both tables are named "Attack fro" by the scan
+            using (var l = new Launcher("Attack from Mars.vpx", "Attack from Mars 2.vpx"))
             {
                 Ui.Run(() =>
                 {
@@ -57,16 +59,18 @@ namespace VPtools.Tests
                     l.PlayAndQuit(() => Ui.Click(l.Form.butRand));
                     Assert.Equal(2L, Launcher.Sql("SELECT sum(gmPlays) FROM games"));
 
-                    long played = (long)Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Medieval Madness.vpx'");
+                    long played = (long)Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Attack from Mars 2.vpx'");
                     l.Form.tabControl1.SelectTab("tabColl");
-                    l.Form.listTables.SelectedIndex = 1;
+                    l.Form.listTables.SelectedIndex = 0;
                     l.PlayAndQuit(() =>
                     {
                         Ui.Click(l.Form.butLaunchFC);
                         Assert.Equal("tabLaunch", l.Form.tabControl1.SelectedTab.Name);
                     });
-                    Assert.Equal(played + 1, Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Medieval Madness.vpx'"));
+                    Assert.Equal(played + 1, Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Attack from Mars 2.vpx'"));
                     Assert.Equal(3L, Launcher.Sql("SELECT count(*) FROM sessions WHERE ssEnd IS NOT NULL"));
+                    // each session is recorded on the table that was started
+                    Assert.Equal(0L, Launcher.Sql("SELECT count(*) FROM games WHERE gmPlays <> (SELECT count(*) FROM sessions WHERE ssGameID = gmID)"));
                 });
             }
         }
@@ -89,15 +93,15 @@ namespace VPtools.Tests
         }
 
         [Fact]
-        public void Launch_ExternalCommand_GetsTheTablePath()
+        public void Launch_ExternalCommand_GetsTheTablePathAsOneArgument()
         {
             string script = Path.Combine(Path.GetTempPath(), "vptools-ext-" + Guid.NewGuid().ToString("N") + ".sh");
             string output = script + ".out";
-            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > " + output + "\n");
+            File.WriteAllText(script, "#!/bin/sh\nprintf '%s\\n' \"$@\" > " + output + "\n");
             System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
             try
             {
-                using (var l = new Launcher("Tron.vpx"))
+                using (var l = new Launcher("Attack from Mars.vpx"))
                 {
                     Ui.Run(() =>
                     {
@@ -105,9 +109,8 @@ namespace VPtools.Tests
                         l.Form.txtExternal.Text = script;
                         Ui.Click(l.Form.butLaunch);
                         l.WaitForGameEnd();
-                        // Mono's command-line splitter takes the unquoted backslash for an escape
-                        Assert.Equal(l.TablesDir + "Tron.vpx\n", File.ReadAllText(output));
-                        Assert.Equal(1L, Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Tron.vpx'"));
+                        Assert.Equal(l.TablesDir + "\\Attack from Mars.vpx\n", File.ReadAllText(output));
+                        Assert.Equal(1L, Launcher.Sql("SELECT gmPlays FROM games WHERE gmFile = 'Attack from Mars.vpx'"));
                     });
                 }
             }
@@ -169,18 +172,29 @@ namespace VPtools.Tests
             }
         }
 
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+
         [Fact]
-        public void Spy_StartsTheSpyToolWithTheSelectedGamesFile()
+        public void Spy_StartsTheSpyToolWithTheSelectedGamesFileAsOneArgument()
         {
-            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx"))
+            using (var l = new Launcher("Attack from Mars.vpx", "Twilight Zone.vpx"))
             {
                 Ui.Run(() =>
                 {
                     l.Form.tabControl1.SelectTab("tabData");
                     l.Form.dgLog.CurrentCell = l.Form.dgLog.Rows[1].Cells[1];
-                    Ui.Click(l.Form.butSpy);
-                    Assert.Equal("starting SPY : " + Launcher.OutDir + "\\VPXspy.exe Medieval Madness.vpx",
-                                 Launcher.Sql("SELECT lgMsg FROM log WHERE lgCode = 'iLCH'"));
+                    // the spy stand-in writes the argument it got to the standard output it inherits
+                    string output = Path.Combine(l.TablesDir, "spy.out");
+                    int stdout = dup(1);
+                    using (var file = new FileStream(output, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+                    {
+                        dup2((int)file.SafeFileHandle.DangerousGetHandle(), 1);
+                        Ui.Click(l.Form.butSpy);
+                        Ui.Pump(() => File.ReadAllText(output).Contains("VPXspy: "));
+                        dup2(stdout, 1);
+                    }
+                    Assert.Contains("VPXspy: Twilight Zone.vpx\n", File.ReadAllText(output));
                     Assert.Null(Launcher.Sql("SELECT lgMsg FROM log WHERE lgCode = 'eLCH'"));
                 });
             }

@@ -79,9 +79,9 @@ namespace VPtools.Tests
             {
                 Ui.Run(() =>
                 {
-                    string start = clsDB.logGame("Attack fro");
+                    string start = clsDB.logGame("Attack from Mars.vpx");
                     clsDB.endGame("Attack from Mars.vpx", start, "Ann");
-                    clsDB.logGame("Medieval M");
+                    clsDB.logGame("Medieval Madness.vpx");
                     l.Form.tabControl1.SelectTab("tabSess");
                     Assert.Equal(2, l.Form.dgSessions.Rows.Count);
                     Assert.Equal("Medieval M", l.Form.dgSessions.Rows[0].Cells["Game"].Value);

@@ -1240,7 +1240,7 @@ namespace VPtools
                 RUNNING_GAME = listGames.SelectedItems[0].Tag.ToString();
                 // The value returned by logGame is the session start key. endGame later hands it
                 // back to clsDB.endGame to close the same session.
-                SESS_START = clsDB.logGame(listGames.SelectedItems[0].Tag.ToString());
+                SESS_START = clsDB.logGame(RUNNING_GAME);
             }
             catch (Exception ex)
             {

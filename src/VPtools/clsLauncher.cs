@@ -663,10 +663,10 @@ namespace VPtools
             clsDB.games2List(listTables, "");
             clsDB.coll2List(listColl, cboColl);                 //add + select collections for games tab
             // The items are copied into an array first because a ComboBox item collection cannot
-            // be handed straight to AddRange on another combo. Entries are appended, so each
-            // reload adds the collections again.
+            // be handed straight to AddRange on another combo.
             string[] items = new string[cboColl.Items.Count];
             cboColl.Items.CopyTo(items, 0);                     //2nd combo for collections .. clone
+            cboCollStart.Items.Clear();
             cboCollStart.Items.AddRange(items);                 //
 
 

@@ -54,9 +54,14 @@ namespace VPtools.Tests
                     Assert.Equal(new[] { "Attack from Mars 2.vpx" }, Ui.Texts(f.listTables));
                     Assert.Equal(new[] { "All tables", "Best (1)" }, Ui.Texts(f.listColl));
 
-                    // the start collection setting
-                    Properties.Settings.Default.CollStart = "Best (1)";
+                    // the start collection setting, picked after a reload and kept by the next one, which
+                    // lists each current collection once
                     Ui.Click(f.butReload);
+                    f.tabControl1.SelectTab("tabSettings");
+                    f.cboCollStart.SelectedIndex = 1;
+                    Ui.Click(f.butReload);
+                    Assert.Equal(f.cboColl.Items.Cast<string>().ToArray(), f.cboCollStart.Items.Cast<string>().ToArray());
+                    Assert.Equal("Best (1)", Properties.Settings.Default.CollStart);
                     Assert.Equal("Best (1)", f.cboColl.Text);
                     Assert.Equal(new[] { "Attack from Mars 2.vpx" }, l.Listed());
 

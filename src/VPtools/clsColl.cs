@@ -64,7 +64,7 @@ namespace VPtools
             // most once, and one message covers all duplicates.
             foreach (ListViewItem lh in listTables.SelectedItems)
             {
-                if (listCollSel.FindString(lh.Text) > -1)
+                if (listCollSel.FindStringExact(lh.Text) > -1)
                 {
                     exists = true;
                 }
@@ -134,7 +134,7 @@ namespace VPtools
             bool exists = false;
             foreach (ListViewItem lh in listCollSel.Items)
             {
-                if (listTables.FindString(lh.Text) > -1)
+                if (listTables.FindStringExact(lh.Text) > -1)
                 {
                     exists = true;
                 }
@@ -188,8 +188,8 @@ namespace VPtools
         private void dgLog_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             // Edits and deletes apply only when the grid shows the game log, whose second column
-            // is named "Game".
-            if (dgLog.Columns[1].Name != "Game") return;
+            // is named "Game"; only an edit of that name column is saved.
+            if (dgLog.Columns[1].Name != "Game" || e.ColumnIndex != 1) return;
 
             string id = dgLog.Rows[e.RowIndex].Cells[0].Value.ToString();
 
@@ -249,7 +249,7 @@ namespace VPtools
         private void butSpy_Click(object sender, EventArgs e)
         {
 
-            if (dgLog.CurrentRow.Index >= 0)
+            if (dgLog.CurrentRow != null && dgLog.CurrentRow.Index >= 0)
             {
 
                 if (dgLog.Columns[1].Name != "Game") return;

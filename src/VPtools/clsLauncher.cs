@@ -442,7 +442,7 @@ namespace VPtools
 
             //printscreen for game window
             //S = Akey
-            if ((id == 0x53) && (snapshotHotKeyId == 0x01) && (modifier == KeyModifier.Alt))  //alt S
+            if ((m.Msg == 786) && (id == 0x53) && (snapshotHotKeyId == 0x01) && (modifier == KeyModifier.Alt))  //alt S
             {   //take screenshot
 
 
@@ -536,6 +536,9 @@ namespace VPtools
                 tFilenames = clsDB.getRows("coll", lCollAlias);
             }
 
+            // dgLog is the data source below; the debug label may have filled it with the log.
+            clsDB.log2Dg(dgLog, "games", "");
+
             try
             {
 
@@ -547,9 +550,8 @@ namespace VPtools
                     if (imageList1.Images.Count == 0)
                         searchImages();
 
-                    // dgLog is the data source here: searchGamesNew fills it with the games query.
-                    // Cells 0-5 are read in that query's column order, and cell 2 is the file name
-                    // used as the item key.
+                    // dgLog holds the games query. Cells 0-5 are read in that query's column
+                    // order, and cell 2 is the file name used as the item key.
                     foreach (DataGridViewRow dr in dgLog.Rows)
                     {
                         // The filter looks the file name (cell 2) up in the collection's files. In
@@ -820,9 +822,9 @@ namespace VPtools
             JoystickUpdate[] bufferedData;
 
 
-            joystick.Poll();
             try
             {
+                joystick.Poll();
                 bufferedData = joystick.GetBufferedData();
             }
             catch (Exception ex)
@@ -1350,14 +1352,14 @@ namespace VPtools
             if (joystick == null) return;
             //empty buffer
 
-            joystick.Poll();
             try
             {
+                joystick.Poll();
                 JoystickUpdate[] bufferedData = joystick.GetBufferedData();
             }
             catch (Exception ex)
             {
-                lblMsg.Text = ex.Message;
+                BeginInvoke((MethodInvoker)(() => lblMsg.Text = ex.Message));
                 return;
             }
         }
@@ -1491,6 +1493,8 @@ namespace VPtools
             else
             {
                 butDemo.Text = "Demo";
+                // endGame leaves the joystick timer off for demo games.
+                tmrJoy.Enabled = true;
             }
 
         }

@@ -142,7 +142,9 @@ namespace VPtools
         private void butUncheck_Click(object sender, EventArgs e)
         {
             // The button caption is the toggle state: "U" means the next click unchecks all and
-            // "C" means it checks all. It must start as "U", as set in the designer.
+            // "C" means it checks all. It must start as "U", as set in the designer. Without ROMs
+            // there is no root node and nothing to check.
+            if (tvRoms.Nodes.Count == 0) return;
             if (butUncheck.Text == "U")
             {
                 foreach (var n in tvRoms.Nodes[0].Nodes)
@@ -165,8 +167,8 @@ namespace VPtools
                 try
                 {
                     // The key and all seven values must exist and cast to int. A missing key or
-                    // value throws here, the catch shows a message, and the labels keep their
-                    // previous text.
+                    // value throws here, the catch stops the polling of a running ROM and shows a
+                    // message, and the labels keep their previous text.
                     int _dw = (int)rk.GetValue("dmd_width");
                     int _dh = (int)rk.GetValue("dmd_height");
                     int _dx = (int)rk.GetValue("dmd_pos_x");
@@ -191,6 +193,7 @@ namespace VPtools
                 }
                 catch (Exception e)
                 {
+                    tmrPM.Enabled = false;
                     MessageBox.Show(e.Message);
                 }
             }

@@ -110,9 +110,11 @@ namespace SharpDX.DirectInput
             reader.Start();
         }
 
-        /// <summary>Nothing to do: the reader thread has taken in what the device sent.</summary>
+        /// <summary>Nothing to read: the reader thread has taken in what the device sent. A device
+        /// that is gone (unplugged) fails, as a lost DirectInput device does.</summary>
         public void Poll()
         {
+            if (!File.Exists(path)) throw new IOException("The joystick " + path + " is lost.");
         }
 
         /// <summary>The updates read since the last call, at most BufferSize of them.</summary>

@@ -80,7 +80,7 @@ namespace VPtools.Tests
         [Fact]
         public void CollectionChecks_RefuseDuplicatesAndBadNamesAndClearTheSelection()
         {
-            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx"))
+            using (var l = new Launcher("Attack from Mars.vpx", "Medieval Madness.vpx", "Tron.vpx", "Tron.vpx 2.vpx"))
             {
                 Ui.Run(() =>
                 {
@@ -116,6 +116,24 @@ namespace VPtools.Tests
                     Ui.Click(f.butClearColl);
                     Assert.Empty(f.listCollSel.Items);
                     Assert.Equal("", f.txtCollName.Text);
+
+                    // "Tron.vpx" begins "Tron.vpx 2.vpx" but is a table of its own, in the selection
+                    // and in a collection that holds the other
+                    f.listColl.SelectedIndex = 0;
+                    f.txtCollName.Text = "Sci";
+                    Pick(f.listTables, 3);
+                    Ui.Click(f.butAdd2Sel);
+                    Ui.Click(f.butNewColl);
+                    f.listColl.SelectedIndex = 0;
+                    Pick(f.listTables, 3);
+                    Ui.Click(f.butAdd2Sel);
+                    Pick(f.listTables, 2);
+                    Ui.Click(f.butAdd2Sel);
+                    Assert.Equal(new[] { "Tron.vpx 2.vpx", "Tron.vpx" }, Ui.Texts(f.listCollSel));
+                    Ui.Answer("OK");
+                    Ui.Click(f.butNewColl);
+                    Assert.Equal(new[] { "Some tables were already in the collection" }, Ui.Answered().ToArray());
+                    Assert.Equal(new[] { "Tron.vpx", "Tron.vpx 2.vpx" }, Ui.Texts(f.listTables));
                 });
             }
         }

@@ -81,6 +81,9 @@ namespace VPtools.Tests
                     Ui.Raise(f.dgLog, "OnCellEndEdit", edited);
                     Assert.Equal("Update OK", f.lblDataMsg.Text);
                     Assert.Equal("Mars", Launcher.Sql("SELECT gmName FROM games WHERE gmFile = 'Attack from Mars.vpx'"));
+                    f.dgLog.Rows[0].Cells[2].Value = "Other.vpx";
+                    Ui.Raise(f.dgLog, "OnCellEndEdit", new DataGridViewCellEventArgs(2, 0));
+                    Assert.Equal("Mars", Launcher.Sql("SELECT gmName FROM games WHERE gmFile = 'Attack from Mars.vpx'"));
 
                     long id = (long)Launcher.Sql("SELECT gmID FROM games WHERE gmFile = 'Medieval Madness.vpx'");
                     clsDB.add2Coll("Best", (int)id);
@@ -99,6 +102,11 @@ namespace VPtools.Tests
                     Ui.Click(f.lblF2);
                     Assert.Equal("Message", f.dgLog.Columns[3].Name);
                     Assert.Contains("Settings Applied", f.dgLog.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Message"].Value));
+
+                    // the launcher's list is still built from the games
+                    f.tabControl1.SelectTab("tabLaunch");
+                    Ui.Click(f.chkIcons);
+                    Assert.Equal(new[] { "Attack from Mars.vpx" }, l.Listed());
                 });
             }
         }

@@ -156,6 +156,22 @@ namespace VPtools.Tests
         }
 
         [Fact]
+        public void Unplugged_DuringAGame_TheGameEndsAndTheLauncherGoesOn()
+        {
+            Ui.Run(() =>
+            {
+                l.PlayAndQuit(() =>
+                {
+                    Ui.Click(l.Form.butLaunch);
+                    File.Delete(Path.Combine(devices, "js0"));
+                });
+                Assert.True(l.Form.tmrJoy.Enabled);
+                Tick();
+                Assert.EndsWith("js0 is lost.", l.Form.lblMsg.Text);
+            });
+        }
+
+        [Fact]
         public void Events_AreShownWithTheirRawOffset_TheFilterLeavesOutAxes_ClearEmptiesTheBox()
         {
             Ui.Run(() =>

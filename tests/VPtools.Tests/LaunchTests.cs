@@ -168,6 +168,7 @@ namespace VPtools.Tests
                     Ui.Click(l.Form.butDemo);
                     Assert.False(l.Form.DEMO_RUNNING);
                     Assert.Equal("Demo", l.Form.butDemo.Text);
+                    Assert.True(l.Form.tmrJoy.Enabled);
                 });
             }
         }
@@ -183,6 +184,8 @@ namespace VPtools.Tests
                 Ui.Run(() =>
                 {
                     l.Form.tabControl1.SelectTab("tabData");
+                    l.Form.dgLog.CurrentCell = null;
+                    Ui.Click(l.Form.butSpy);
                     l.Form.dgLog.CurrentCell = l.Form.dgLog.Rows[1].Cells[1];
                     // the spy stand-in writes the argument it got to the standard output it inherits
                     string output = Path.Combine(l.TablesDir, "spy.out");

@@ -91,10 +91,10 @@ namespace VPtools.Tests
             throw new ArgumentException(table + " is not listed");
         }
 
-        /// <summary>A hotkey as Windows posts it: WM_HOTKEY with the id, the key and Alt.</summary>
-        public void HotKey(int id, Keys key)
+        /// <summary>A hotkey as Windows posts it: WM_HOTKEY (or another message) with the id, the key and Alt.</summary>
+        public void HotKey(int id, Keys key, int msg = 0x0312)
         {
-            var hotkey = Message.Create(Form.Handle, 0x0312, (IntPtr)id, (IntPtr)(((int)key << 16) | 1));
+            var hotkey = Message.Create(Form.Handle, msg, (IntPtr)id, (IntPtr)(((int)key << 16) | 1));
             typeof(clsLauncher).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { hotkey });
         }
 

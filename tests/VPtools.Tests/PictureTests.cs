@@ -39,6 +39,9 @@ namespace VPtools.Tests
                         Ui.Click(l.Form.butLaunch);
                         Assert.True(Ui.Pump(() => Launcher.PlayerArgs() != null));
 
+                        // a mouse move whose parameters read like Alt+S is no hotkey
+                        l.HotKey(1, Keys.S, 0x0200);
+                        Assert.False(File.Exists(shot));
                         l.HotKey(1, Keys.S);
                         Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(shot).Take(2).ToArray());
                         using (var image = Image.FromFile(shot))

@@ -115,6 +115,17 @@ namespace VPtools.Tests
 
                 DoubleClick(Node(Rom("b")));
                 Assert.Equal(8, Node(Rom("b")).Nodes.Count);
+
+                // a key without one of the values: said when listed, and once while its ROM runs
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(VPM + "\\" + Rom("b"), true))
+                    key.DeleteValue("at91jit");
+                Ui.Answer("OK");
+                DoubleClick(Node(Rom("b")));
+                Ui.Answer("OK");
+                Ui.Click(l.Form.butROM);
+                Ui.PumpFor(1500);
+                Assert.Equal(2, Ui.Answered().Count);
+                Assert.False(l.Form.tmrPM.Enabled);
             });
         }
 
@@ -280,6 +291,14 @@ namespace VPtools.Tests
                         other.Form.tabControl1.SelectedIndex = 1;
                         Assert.Equal(new[] { "PinMame not found in key \r\nSoftware\\Freeware\\Visual PinMame" }, Ui.Answered().ToArray());
                         Assert.Empty(other.Form.tvRoms.Nodes);
+                        Ui.Click(other.Form.butUncheck);
+
+                        // the key without ROMs
+                        Registry.CurrentUser.CreateSubKey(VPM).Close();
+                        other.Form.tabControl1.SelectedIndex = 0;
+                        other.Form.tabControl1.SelectedIndex = 1;
+                        Assert.Empty(other.Form.tvRoms.Nodes);
+                        Ui.Click(other.Form.butUncheck);
                     });
             }
             finally

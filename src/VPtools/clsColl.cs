@@ -277,6 +277,7 @@ namespace VPtools
                     clsUtil.logMsg("starting SPY : " + StartInfo.FileName + " " + StartInfo.Arguments, "iLCH");
                     pTemp.StartInfo = StartInfo;
                     pTemp.Start();
+                    pTemp.Dispose();
 
                 }
                 catch (Exception ex)

@@ -82,6 +82,7 @@ namespace VPtools
                 SQLiteDataReader reader = null;
                 // The reader is never read; it only tests that the column exists.
                 reader = sqlite_cmd.ExecuteReader();
+                reader.Close();
                 return true;
             }
             catch (Exception e)
@@ -376,9 +377,8 @@ namespace VPtools
             catch (Exception e)
             {
                 Console.WriteLine("DB error : " + e.Message);
-                // On any error this returns 1, not 0 or -1, so callers cannot tell a failure apart
-                // from a count of one.
-                return 1;
+                // On any error this returns -1, which no count can be.
+                return -1;
             }
         }
         public static string [] getRow(string p_What, string param)

@@ -554,11 +554,9 @@ namespace VPtools
                     // order, and cell 2 is the file name used as the item key.
                     foreach (DataGridViewRow dr in dgLog.Rows)
                     {
-                        // The filter looks the file name (cell 2) up in the collection's files. In
-                        // icon view it checks lCollAlias first; tFilenames can still be null if
-                        // getRows returned null, and the call below would then throw. The details
-                        // view checks tFilenames directly.
-                        if (lCollAlias == null || tFilenames.IndexOf(dr.Cells[2].Value.ToString()) != -1)
+                        // The filter looks the file name (cell 2) up in the collection's files; as
+                        // in details view, a null tFilenames (getRows failed) filters nothing.
+                        if (tFilenames == null || tFilenames.IndexOf(dr.Cells[2].Value.ToString()) != -1)
                         {
                             if (pbLoading.Value == pbLoading.Maximum)
                                 pbLoading.Value = 0;
@@ -843,8 +841,9 @@ namespace VPtools
                 return;
             }
 
-            // While a game is launched the buffer is still drained, but the list is not navigated.
-            if (chkLaunched.Checked)
+            // While a game is launched, or the list is empty, the buffer is still drained, but the
+            // list is not navigated.
+            if (chkLaunched.Checked || listGames.Items.Count == 0)
             {
                 return;
             }
@@ -1024,8 +1023,9 @@ namespace VPtools
                 clsUtil.logMsg("selchanged error : " + ex.Message, "eSel");
                 txtGameInfo.Text = ex.Message;
                 // fiTable is still null if the exception came from building it, for example from a
-                // bad path. The lines after the catch also use it.
-                if (!fiTable.Exists) butLaunch.Enabled = false;
+                // bad path; the lines after the catch need it.
+                if (fiTable == null || !fiTable.Exists) butLaunch.Enabled = false;
+                if (fiTable == null) return;
             }
 
             // A screenshot for abc.vpx is looked up as shots\ss_abc.jpg under the tools folder,

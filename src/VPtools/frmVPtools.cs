@@ -435,6 +435,7 @@ namespace VPtools
                     frm.Resize += new EventHandler(this.Moveit);
                     // Modal: the Roms tab does not respond until the fake display is closed.
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 catch (Exception ex)
                 {

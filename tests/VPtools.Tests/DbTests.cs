@@ -51,7 +51,7 @@ namespace VPtools.Tests
         }
 
         [Fact]
-        public void GetOneAndGetRow_ReturnOneAndNullOnErrors_NullWithoutRows()
+        public void GetOneAndGetRow_ReturnMinusOneAndNullOnErrors_NullWithoutRows()
         {
             Assert.Null(clsDB.getRow("gamestats", "Attack from Mars.vpx"));
             Assert.Equal(new[] { "", "", "" }, clsDB.getRow("gamescores", "Attack from Mars.vpx").Take(3));
@@ -62,7 +62,7 @@ namespace VPtools.Tests
             clsDB.doSQL("ALTER TABLE sessions RENAME TO sessions_away");
             try
             {
-                Assert.Equal(1, clsDB.getOne("nrplays"));
+                Assert.Equal(-1, clsDB.getOne("nrplays"));
                 Assert.Null(clsDB.getRow("gamestats", "Attack from Mars.vpx"));
             }
             finally
